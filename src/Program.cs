@@ -111,6 +111,7 @@ namespace DocDefragmenter
                     if (System.IO.File.Exists(inFile) == false)
                     {
                         Console.WriteLine(string.Format(DocDefragmenter.Properties.Resources.ErrorNoSource, inFile));
+                        _LicenseInitializer.ShutdownApplication();
                         return;
                     }
                     // The target must not already exist, because the command line never
@@ -118,6 +119,7 @@ namespace DocDefragmenter
                     if (System.IO.File.Exists(outFile) == true)
                     {
                         Console.WriteLine(string.Format(DocDefragmenter.Properties.Resources.ErrorTargetExists, outFile));
+                        _LicenseInitializer.ShutdownApplication();
                         return;
                     }
 
@@ -127,6 +129,7 @@ namespace DocDefragmenter
                     if (validExtensions.Contains(inFileInfo.Extension) == false)
                     {
                         Console.WriteLine(string.Format(DocDefragmenter.Properties.Resources.ErrorInvalidSource, inFile));
+                        _LicenseInitializer.ShutdownApplication();
                         return;
                     }
 
@@ -134,6 +137,7 @@ namespace DocDefragmenter
                     if (outFile.Contains(inFileInfo.Extension) == false)
                     {
                         Console.WriteLine(DocDefragmenter.Properties.Resources.ErrorInvalidTarget);
+                        _LicenseInitializer.ShutdownApplication();
                         return;
                     }
 
@@ -150,8 +154,8 @@ namespace DocDefragmenter
             //When finished, if runtime was initialized, shut it down
             if (_LicenseInitializer != null)
             {
-                // Reached after the form closes or after the console run, including its early
-                // returns inside the try.
+                // Reached after the form closes or after the console run; the early returns inside
+                // the try shut down before they leave.
                 _LicenseInitializer.ShutdownApplication();
             }
         }
