@@ -120,12 +120,12 @@ namespace DocDefragmenter
                 // The original must give up its name before the compacted copy can take it.
                 // Swapping these two moves would make the second one throw.
                 System.IO.File.Move(inFileName, inFileName + ".old");
-                System.IO.File.Move(outFileName, outFileName.Replace("_Defrag", ""));
+                System.IO.File.Move(outFileName, inFileName);
             }
             else if (behaviorOptionOverwrite.Checked)
             {
                 inFileInfo.Delete();
-                System.IO.File.Move(outFileName, outFileName.Replace("_Defrag", ""));
+                System.IO.File.Move(outFileName, inFileName);
             }
         }
         catch (Exception ex)
@@ -210,7 +210,7 @@ namespace DocDefragmenter
                 return fileName;
             }
 
-            if (!openFileDialog.FileName.Contains(".mxd") && !openFileDialog.FileName.Contains(".mxt") && !openFileDialog.FileName.Contains(".sxd") && !openFileDialog.FileName.Contains(".3dd"))
+            if (!openFileDialog.FileName.EndsWith(".mxd") && !openFileDialog.FileName.EndsWith(".mxt") && !openFileDialog.FileName.EndsWith(".sxd") && !openFileDialog.FileName.EndsWith(".3dd"))
             {
                 RTLMessageBox.Show(DocDefragmenter.Properties.Resources.ErrorInvalidSelection);
                 return fileName;
@@ -221,6 +221,10 @@ namespace DocDefragmenter
         catch (Exception ex)
         {
             RTLMessageBox.Show(string.Format(DocDefragmenter.Properties.Resources.ErrorOpenFile, ex.Message));
+        }
+        finally
+        {
+            openFileDialog.Dispose();
         }
         return fileName;
     }
@@ -240,6 +244,10 @@ namespace DocDefragmenter
         catch (Exception ex)
         {
             RTLMessageBox.Show(string.Format(DocDefragmenter.Properties.Resources.ErrorAccessFolder, ex.Message));
+        }
+        finally
+        {
+            folderBrowserDialog.Dispose();
         }
         return folderName;
     }

@@ -126,7 +126,7 @@ namespace DocDefragmenter
                     System.IO.FileInfo inFileInfo = new System.IO.FileInfo(inFile);
 
                     //Make sure the source file extension is valid
-                    if (validExtensions.Contains(inFileInfo.Extension) == false)
+                    if (validExtensions.Contains(inFileInfo.Extension.ToLower()) == false)
                     {
                         Console.WriteLine(string.Format(DocDefragmenter.Properties.Resources.ErrorInvalidSource, inFile));
                         _LicenseInitializer.ShutdownApplication();
@@ -134,7 +134,7 @@ namespace DocDefragmenter
                     }
 
                     //Make sure the target file extension is valid as well
-                    if (outFile.Contains(inFileInfo.Extension) == false)
+                    if (outFile.EndsWith(inFileInfo.Extension, StringComparison.OrdinalIgnoreCase) == false)
                     {
                         Console.WriteLine(DocDefragmenter.Properties.Resources.ErrorInvalidTarget);
                         _LicenseInitializer.ShutdownApplication();

@@ -73,6 +73,11 @@ namespace DocDefragmenter.Tests
             Assert.Equal("map", Read("city.mxd.old"));
             Assert.Equal("map", Read("city.mxd"));
             Assert.False(Exists("city_Defrag.mxd"));
+
+            // A document that an earlier run created keeps its own name.
+            Defragment(Document("town_Defrag.mxd"), f => f.fileTypeOptionSingleFile, f => f.behaviorOptionRename);
+            Assert.True(Exists("town_Defrag.mxd"));
+            Assert.False(Exists("town.mxd"));
         }
 
         [Fact]
@@ -83,6 +88,10 @@ namespace DocDefragmenter.Tests
             Assert.Equal("map", Read("city.mxd"));
             Assert.False(Exists("city_Defrag.mxd"));
             Assert.False(Exists("city.mxd.old"));
+
+            Defragment(Document("town_Defrag.mxd"), f => f.fileTypeOptionSingleFile, f => f.behaviorOptionOverwrite);
+            Assert.True(Exists("town_Defrag.mxd"));
+            Assert.False(Exists("town.mxd"));
         }
 
         [Fact]
