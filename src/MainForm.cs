@@ -53,7 +53,7 @@ namespace DocDefragmenter
                 string[] pathParts = txtFileOrFolderPath.Text.Split(new char[] { '\\' });
                 // A range of 0..2 with value 1 leaves the bar half full while the single blocking
                 // call runs.
-                UISetup(pathParts.GetValue(pathParts.Length - 1) as string, true, 0, 2, 1);
+                UISetup(pathParts[pathParts.Length - 1], true, 0, 2, 1);
                 // Lets the label and progress bar repaint before the UI thread blocks inside
                 // Defragment.
                 Application.DoEvents();
@@ -76,7 +76,7 @@ namespace DocDefragmenter
                 UISetup("", true, 0, filesToProcess.Count, 0);
                 for (int index = 0; index < filesToProcess.Count; index++)
                 {
-                    lblFileBeingDefragmented.Text = filesToProcess[index].ToString();
+                    lblFileBeingDefragmented.Text = filesToProcess[index];
                     prgWorking.Value = index;
                     DefragmentFile(filesToProcess[index]);
                 }
