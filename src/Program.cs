@@ -31,13 +31,13 @@ namespace DocDefragmenter
             locale.SetLocale();
 
             // The thread culture is replaced only when its LCID differs from the configured one.
-            bool areCurrentThreadAndUIcultureSameAsLocaleConfiguredInSystem = (System.Threading.Thread.CurrentThread.CurrentCulture.LCID == locale.Locale);
-            if (!areCurrentThreadAndUIcultureSameAsLocaleConfiguredInSystem)
+            bool isCurrentCultureSameAsLocaleConfiguredInSystem = (System.Threading.Thread.CurrentThread.CurrentCulture.LCID == locale.Locale);
+            if (!isCurrentCultureSameAsLocaleConfiguredInSystem)
                 System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(locale.Locale);
 
             //Sync current UI Culture with the configured locale
-            bool areCurrentUIcultureSameAsLocaleConfiguredInSystem = (System.Threading.Thread.CurrentThread.CurrentUICulture.LCID == locale.UILocale);
-            if (!areCurrentUIcultureSameAsLocaleConfiguredInSystem)
+            bool isCurrentUICultureSameAsLocaleConfiguredInSystem = (System.Threading.Thread.CurrentThread.CurrentUICulture.LCID == locale.UILocale);
+            if (!isCurrentUICultureSameAsLocaleConfiguredInSystem)
                 System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(locale.UILocale);
 
             //Variable to hold the requirement for ArcGIS Version
