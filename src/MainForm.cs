@@ -252,7 +252,7 @@ namespace DocDefragmenter
         return folderName;
     }
 
-    private void frmMainForm_FormClosed(object sender, FormClosedEventArgs e)
+    private void MainForm_FormClosed(object sender, FormClosedEventArgs e)
     {
         // Drops the reference to the helper when the window closes.
         _DocumentHelper = null;
@@ -532,7 +532,7 @@ namespace DocDefragmenter
             this.MaximizeBox = false;
             this.Name = "MainForm";
             this.Load += new System.EventHandler(this.MainForm_Load);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmMainForm_FormClosed);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MainForm_FormClosed);
             this.grpProgress.ResumeLayout(false);
             this.fraBehaviour.ResumeLayout(false);
             this.grpFileOrFolder.ResumeLayout(false);
